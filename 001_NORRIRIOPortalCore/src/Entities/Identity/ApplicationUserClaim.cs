@@ -1,0 +1,11 @@
+using Microsoft.AspNetCore.Identity;
+
+namespace NORRIRIO.Portal.Core.Entities.Identity;
+
+/// <summary>
+/// Adds navigation back to the user.
+/// </summary>
+public class ApplicationUserClaim : IdentityUserClaim<string>
+{
+    public virtual ApplicationUser User { get; set; }
+}

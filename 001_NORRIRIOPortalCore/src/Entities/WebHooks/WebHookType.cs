@@ -1,0 +1,7 @@
+namespace NORRIRIO.Portal.Core.Entities.WebHooks
+{
+    public enum WebHookType
+    {
+        External, Managed
+    }
+}

@@ -1,0 +1,184 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Security.Claims;
+using System.Security.Principal;
+
+namespace NORRIRIO.Portal.Core.Features.Identity;
+
+public static class ClaimsPrincipalExtensions
+{
+    public static string GetUserEmail(this ClaimsPrincipal principal) => 
+        principal.FindFirstValue(ClaimTypes.Email);
+    public static string GetUserId(this ClaimsPrincipal principal) => 
+        principal.FindFirstValue(ClaimTypes.NameIdentifier);
+    public static string GetCompanyId(this ClaimsPrincipal principal) => 
+        principal.FindFirstValue("com.q2.claims.company.id");
+    public static string GetUserName(this ClaimsPrincipal principal) => 
+        principal.FindFirstValue("username");
+    public static string GetFullName(this ClaimsPrincipal principal) => 
+        principal.FindFirstValue("name");
+    public static string GetGivenName(this ClaimsPrincipal principal) =>
+        principal.FindFirstValue(ClaimTypes.GivenName);
+    public static string GetFamilyName(this ClaimsPrincipal principal) =>
+        principal.FindFirstValue(ClaimTypes.Surname);
+    public static string GetCompanyName(this ClaimsPrincipal principal) => 
+        principal.FindFirstValue("custom:company");
+    /// <summary>
+    /// Falls back to the company name when no display name claim exists.
+    /// </summary>
+    public static string GetCompanyDisplayName(this ClaimsPrincipal principal) =>
+        principal.FindFirstValue("company_display_name") ?? principal.FindFirstValue("custom:company");
+    public static string GetTitle(this ClaimsPrincipal principal) => 
+        principal.FindFirstValue("custom:title");
+    public static string GetGitlabGroup(this ClaimsPrincipal principal) =>
+        principal.FindFirstValue("com.q2.claims.environment.gitlab_group");
+    public static string GetSandboxCustomLogin(this ClaimsPrincipal principal) =>
+        principal.FindFirstValue("sandbox.custom_login");
+
+    /// <summary>
+    /// Uses the company type claim first; when it is absent, does not parse, or is NotSet, falls
+    /// back to the terms type claim.
+    /// </summary>
+    public static TermsType GetCompanyTermsType(this ClaimsPrincipal principal)
+    {
+        TermsType termsType;
+        var parsed = Enum.TryParse(principal.FindFirstValue("com.q2.claims.company.type"), out termsType);
+        if (!parsed || termsType == TermsType.NotSet)
+        {
+            // If the fallback also fails, TryParse leaves termsType at its default enum value.
+            Enum.TryParse(principal.FindFirstValue("custom:terms_type"), out termsType);
+            return termsType;
+        }
+        return termsType;
+    }
+
+    /// <summary>
+    /// Unlike the company lookup, a missing or unparsable value here gives FinancialInstitution.
+    /// </summary>
+    public static TermsType GetUserTermsType(this ClaimsPrincipal principal)
+    {
+        return Enum.TryParse(principal.FindFirstValue("custom:terms_type"), out TermsType termsType)
+            ? termsType
+            : TermsType.FinancialInstitution;
+    }
+
+    /// <summary>
+    /// Returns DateTime.MinValue when the claim is missing or does not parse, so callers must treat
+    /// that value as "never accepted".
+    /// </summary>
+    public static DateTime GetAcceptedTermsDate(this ClaimsPrincipal principal)
+    {
+        DateTime date = default;
+        var dateString = principal.FindFirstValue("custom:terms_date");
+        if (dateString != null)
+        {
+            // Parsed with the current culture, so the date format must match that culture.
+            DateTime.TryParse(dateString, out date);
+        }
+        return date;
+    }
+
+    /// <summary>
+    /// Ids compare without regard to case; a principal with no id never matches a non-null id.
+    /// </summary>
+    public static bool IsCurrentUser(this ClaimsPrincipal principal, string id)
+    {
+        return string.Equals(GetUserId(principal), id, StringComparison.OrdinalIgnoreCase);
+    }
+
+    /// <summary>
+    /// Same rules as the claim list version: unparsable values are dropped and duplicates are kept.
+    /// </summary>
+    public static List<CompanyProgramType> GetCompanyProgramTypes(this ClaimsPrincipal principal)
+    {
+        var companyProgramTypes = new List<CompanyProgramType>();
+        var claims = principal.FindAll("com.q2.claims.company.program");
+        if (claims != null)
+        {
+            foreach (var claim in claims)
+            {
+                if (Enum.TryParse(claim.Value, out CompanyProgramType type))
+                    companyProgramTypes.Add(type);
+            }
+        }
+        return companyProgramTypes;
+    }
+
+    /// <summary>
+    /// Matches the enum name exactly, so a claim value in another case is found by
+    /// GetCompanyProgramTypes but not here.
+    /// </summary>
+    public static bool HasProgram(this ClaimsPrincipal principal, CompanyProgramType program)
+    {
+        var temp = principal.HasClaim("com.q2.claims.company.program", Enum.GetName(program));
+        return temp;
+    }
+
+    public static List<string> GetProdNomadServices(this ClaimsPrincipal principal) =>
+        principal.FindAll("com.q2.claims.company.nomad_service_prd_name")
+            ?.Select(c => c.Value)
+            .ToList() ?? [];
+
+    public static List<string> GetStagingNomadServices(this ClaimsPrincipal principal) =>
+        principal.FindAll("com.q2.claims.company.nomad_service_stg_name")
+            ?.Select(c => c.Value)
+            .ToList() ?? [];
+    
+    public static List<string> GetRoles(this ClaimsPrincipal principal) =>
+        principal.FindAll("role")
+        ?.Select(c => c.Value)
+        .ToList() ?? [];
+
+    public static ColorScheme GetColorScheme(this ClaimsPrincipal principal)
+    {
+        // Parsed ignoring case; a missing or unknown value falls back to the system scheme.
+        var colorScheme = Enum.TryParse(principal.FindFirstValue("com.q2.claims.user.color_scheme"), true,
+            out ColorScheme result)
+            ? result
+            : ColorScheme.System;
+        return colorScheme;
+    }
+
+    public static string GetSandboxJiraTicket(this ClaimsPrincipal principal) =>
+        principal.FindFirstValue("com.q2.claims.user.sandbox_ticket");
+
+    public static bool IsSandboxEnabled(this ClaimsPrincipal principal) =>
+        principal.HasClaim("role", "sandbox");
+
+    public static bool IsCompanyAdmin(this ClaimsPrincipal principal) =>
+        principal.HasClaim("role", "company_admin");
+
+    /// <summary>
+    /// An empty impersonation claim counts as not impersonated.
+    /// </summary>
+    public static bool IsImpersonated(this ClaimsPrincipal principal) =>
+        !String.IsNullOrEmpty(principal.FindFirstValue("com.q2.claims.impersonation"));
+
+    public static string ImpersonatedBy(this ClaimsPrincipal principal) =>
+        principal.FindFirstValue("com.q2.claims.impersonation");
+
+    public static bool SignedInWithMultiFactorAuthentication(this ClaimsPrincipal principal) =>
+        principal.HasClaim("amr", "mfa");
+
+    public static bool SignedInWithPasswordAuthentication(this ClaimsPrincipal principal) =>
+        principal.HasClaim("amr", "pwd");
+
+    public static bool SignedInWithSalesforce(this ClaimsPrincipal principal) =>
+        principal.HasClaim(ClaimTypes.AuthenticationMethod, "Salesforce");
+
+    /// <summary>
+    /// Boolean.Parse throws on a claim value that is not "true" or "false" in any case, so a
+    /// malformed claim surfaces as an exception rather than false.
+    /// </summary>
+    public static bool IsCompanyMfaRequired(this ClaimsPrincipal principal) =>
+        principal.HasClaim(c => c.Type == "com.q2.claims.company.mfarequired" && Boolean.Parse(c.Value));
+
+    public static List<string> GetSharedDevServerUrls(this ClaimsPrincipal principal) =>
+        principal.FindAll("com.q2.claims.shared_dev_url")
+            ?.Select(c => c.Value)
+            .ToList() ?? [];
+
+    public static bool HasCaliperApi(this ClaimsPrincipal principal) =>
+        principal.HasClaim("role", "caliper_api");
+}

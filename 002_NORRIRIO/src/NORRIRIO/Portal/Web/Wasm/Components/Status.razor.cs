@@ -1,0 +1,6 @@
+namespace NORRIRIO.Portal.Web.Wasm.Components
+{
+    public partial class Status
+    {
+    }
+}
