@@ -1,7 +1,6 @@
 using NORRIRIO.Portal.Core.Entities.Identity;
 using NORRIRIO.Portal.Core.Features.Jira;
 using NORRIRIO.Portal.Core.Features.Jira.Events;
-using NORRIRIO.Portal.Core.Features.Jira.ViewModels;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 

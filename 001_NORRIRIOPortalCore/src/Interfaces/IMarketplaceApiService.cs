@@ -16,17 +16,17 @@ public interface IMarketplaceApiService
     /// <summary>
     /// Most reads and updates default to the Staging environment when none is given.
     /// </summary>
-    Task<AppOverviewData> GetAppOverviewData(App app, EnvironmentType environment = EnvironmentType.Staging);
-    Task<AppSupportInfo> GetAppSupportInfo(App app, EnvironmentType environment = EnvironmentType.Staging);
-    Task<List<AppScreenshot>> GetScreenshots(App app, EnvironmentType environment = EnvironmentType.Staging);
+    Task<AppOverview> GetAppOverviewData(App app, EnvironmentType environment = EnvironmentType.Staging);
+    Task<Features.Marketplace.EndUser.Update.AppSupportInfoUpdate> GetAppSupportInfo(App app, EnvironmentType environment = EnvironmentType.Staging);
+    Task<List<ImageUrlSet>> GetScreenshots(App app, EnvironmentType environment = EnvironmentType.Staging);
     Task<List<EndUserAppEdition>> GetAppEditions(App app, EnvironmentType environment = EnvironmentType.Staging);
     Task<List<EndUserAppFeature>> GetAppFeatures(App app, EnvironmentType environment = EnvironmentType.Staging);
-    Task<AppOverviewData> UpdateOrCreateOverviewData(App app, string splashData, string tagLine, EnvironmentType environment = EnvironmentType.Staging);
+    Task<AppOverview> UpdateOrCreateOverviewData(App app, string splashData, string tagLine, EnvironmentType environment = EnvironmentType.Staging);
     /// <summary>
     /// GetOrCreateAppAsync and UpdateOrCreateAppAsync take the environment with no default, so
     /// callers must name it.
     /// </summary>
     Task<EndUserApp> UpdateOrCreateAppAsync(App app, EnvironmentType environment);
-    Task<AppOverviewData> UpdateOrCreateAppLogoAsync(App app, EnvironmentType environment);
-    Task<AppSupportInfo> UpdateOrCreateAppSupportInfo(App app, Features.Marketplace.EndUser.Update.AppSupportInfoUpdate update, EnvironmentType environment = EnvironmentType.Staging);
+    Task<AppOverview> UpdateOrCreateAppLogoAsync(App app, EnvironmentType environment);
+    Task<Features.Marketplace.EndUser.Update.AppSupportInfoUpdate> UpdateOrCreateAppSupportInfo(App app, Features.Marketplace.EndUser.Update.AppSupportInfoUpdate update, EnvironmentType environment = EnvironmentType.Staging);
 }

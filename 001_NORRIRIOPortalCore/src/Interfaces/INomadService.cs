@@ -1,4 +1,3 @@
-using NORRIRIO.Portal.Core.Entities.GitLab;
 using System.Threading.Tasks;
 
 namespace NORRIRIO.Portal.Core.Interfaces

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using Microsoft.EntityFrameworkCore;
-using NORRIRIO.Portal.Core.Data;
 using NORRIRIO.Portal.Core.Entities.Datacenter;
 using NORRIRIO.Portal.Core.Entities.Identity;
 using NORRIRIO.Portal.Core.Features.Datacenter;

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
 using OpenIddict.Abstractions;
-using NORRIRIO.Portal.Core.Data.ScopeManagement;
 using NORRIRIO.Portal.Core.Entities.Datacenter;
 using NORRIRIO.Portal.Core.Entities.OAuth;
 

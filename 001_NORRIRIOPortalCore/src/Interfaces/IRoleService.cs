@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Security.Claims;
 using System.Threading.Tasks;
-using NORRIRIO.Portal.Core.Data.ScopeManagement;
 using NORRIRIO.Portal.Core.Entities.Identity;
 using NORRIRIO.Portal.Core.Entities.OAuth;
 using NORRIRIO.Portal.Core.Features.Identity;

@@ -73,9 +73,8 @@ namespace NORRIRIO.Portal.Core.Json
                     return jsonElement.GetString();
 
                 case JsonValueKind.Number:
-                    // Nested numbers that do not fit in a long, including any fraction, become 0,
-                    // unlike the top-level path, which returns a double.
-                    return jsonElement.TryGetInt64(out var result) ? result : 0;
+                    // Like the top-level path: long when the number fits, otherwise double.
+                    return jsonElement.TryGetInt64(out var result) ? result : (dynamic)jsonElement.GetDouble();
 
                 case JsonValueKind.True:
                     return true;

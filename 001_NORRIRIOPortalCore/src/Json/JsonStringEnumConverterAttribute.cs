@@ -5,7 +5,7 @@ using System.Text.Json.Serialization;
 namespace NORRIRIO.Portal.Core.Json;
 
 /// <summary>
-/// This attribute assigns a camelCase <see cref="JsonStringEnumConverter" /> to a given Enum or Enum property.
+/// This attribute assigns a camelCase (or upper-case) <see cref="JsonStringEnumConverter" /> to a given Enum or Enum property.
 /// 
 /// <see href="https://learn.microsoft.com/en-us/dotnet/api/system.text.json.serialization.jsonconverterattribute"/> 
 /// </summary>
@@ -17,10 +17,11 @@ public class JsonStringEnumConverterAttribute : JsonConverterAttribute
 
     /// <param name="allowIntegerValues">True to allow undefined enum values. When true, if an enum value isn't 
     /// defined, it will output as a number rather than a string.</param>
-    public JsonStringEnumConverterAttribute(bool allowIntegerValues = true)
+    /// <param name="upperCase">True for upper-case names, for example MyValue becomes "MY_VALUE".</param>
+    public JsonStringEnumConverterAttribute(bool allowIntegerValues = true, bool upperCase = false)
     {
-        // Always uses camelCase names, for example MyValue becomes "myValue".
-        _namingPolicy = JsonNamingPolicy.CamelCase;
+        // Uses camelCase names unless upperCase is set, for example MyValue becomes "myValue".
+        _namingPolicy = upperCase ? JsonNamingPolicy.SnakeCaseUpper : JsonNamingPolicy.CamelCase;
         _allowIntegerValues = allowIntegerValues;
     }
 

@@ -1,6 +1,5 @@
 using NORRIRIO.Portal.Core.Entities.Identity;
 using NORRIRIO.Portal.Core.Features.Content;
-using NORRIRIO.Portal.Core.SharedModels;
 using NORRIRIO.Portal.SharedKernel;
 using System.ComponentModel.DataAnnotations;
 

@@ -93,14 +93,14 @@ namespace NORRIRIO.Portal.Core.Entities.Marketplace
 
 
         /// <summary>
-        /// Compared in UTC; false with no FeaturedApp, since a null StartOn comparison is false. A
-        /// null EndOn means featured with no end date.
+        /// Compared in UTC; false with no FeaturedApp. A null StartOn or EndOn leaves that side of
+        /// the featured window open.
         /// </summary>
         [NotMapped]
         public bool IsFeatured {
             get
             {
-                return  FeaturedApp?.StartOn <= DateTime.UtcNow && (FeaturedApp?.EndOn is null || FeaturedApp?.EndOn >= DateTime.UtcNow);
+                return  FeaturedApp is not null && (FeaturedApp.StartOn is null || FeaturedApp.StartOn <= DateTime.UtcNow) && (FeaturedApp.EndOn is null || FeaturedApp.EndOn >= DateTime.UtcNow);
             }
         }
         /// <summary>

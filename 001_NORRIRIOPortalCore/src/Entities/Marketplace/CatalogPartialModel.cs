@@ -73,7 +73,7 @@ public class CatalogPartialModel
 
     private void FilterApps()
     {
-        if (Filter.IntegrationType != AppIntegrationType.None)
+        if (Filter.IntegrationType != AppIntegrationType.All)
         {
             // Apps with no integration types are dropped when a type is chosen.
             Apps.RemoveAll(a => !(a.IntegrationTypes?.Contains(Filter.IntegrationType) ?? false));
@@ -85,8 +85,8 @@ public class CatalogPartialModel
             Apps.RemoveAll(a => !(a.Support?.SupportedFeatures?.Contains(extensionFeatureType.Value) ?? false));
         }
 
-        // Relevance sorts the same as Name here.
-        if (Filter.SortType == AppSortType.Relevance || Filter.SortType == AppSortType.Name)
+        // The default "Sort By" (All) sorts the same as Name here.
+        if (Filter.SortType == AppSortType.All || Filter.SortType == AppSortType.Name)
         {
             Apps = Apps.OrderBy(a => a.Name).ToList();
         }

@@ -11,7 +11,7 @@ public static class ClaimsPrincipalExtensions
     public static string GetUserEmail(this ClaimsPrincipal principal) => 
         principal.FindFirstValue(ClaimTypes.Email);
     public static string GetUserId(this ClaimsPrincipal principal) => 
-        principal.FindFirstValue(ClaimTypes.NameIdentifier);
+        principal.FindFirstValue(System.Security.Claims.ClaimTypes.NameIdentifier);
     public static string GetCompanyId(this ClaimsPrincipal principal) => 
         principal.FindFirstValue("com.q2.claims.company.id");
     public static string GetUserName(this ClaimsPrincipal principal) => 
@@ -21,7 +21,7 @@ public static class ClaimsPrincipalExtensions
     public static string GetGivenName(this ClaimsPrincipal principal) =>
         principal.FindFirstValue(ClaimTypes.GivenName);
     public static string GetFamilyName(this ClaimsPrincipal principal) =>
-        principal.FindFirstValue(ClaimTypes.Surname);
+        principal.FindFirstValue(System.Security.Claims.ClaimTypes.Surname);
     public static string GetCompanyName(this ClaimsPrincipal principal) => 
         principal.FindFirstValue("custom:company");
     /// <summary>
@@ -165,7 +165,7 @@ public static class ClaimsPrincipalExtensions
         principal.HasClaim("amr", "pwd");
 
     public static bool SignedInWithSalesforce(this ClaimsPrincipal principal) =>
-        principal.HasClaim(ClaimTypes.AuthenticationMethod, "Salesforce");
+        principal.HasClaim(System.Security.Claims.ClaimTypes.AuthenticationMethod, "Salesforce");
 
     /// <summary>
     /// Boolean.Parse throws on a claim value that is not "true" or "false" in any case, so a

@@ -37,9 +37,9 @@ public class CreateJiraIssue
     // Issue Linking
     public string LinkIssue { get; set; }
     /// <summary>
-    /// Defaults to Relates, so a link request with LinkIssue set but no LinkName uses that type.
+    /// Defaults to RelatesTo ("Relates"), so a link request with LinkIssue set but no LinkName uses that type.
     /// </summary>
-    public JiraLinkName LinkName { get; set; } = JiraLinkName.Relates;
+    public JiraLinkName LinkName { get; set; } = JiraLinkName.RelatesTo;
 
     // Epic
     public string EpicName { get; set; }

@@ -21,7 +21,7 @@ public class AcceleratorPartnerWoli
     public string Product__c { get; set; }
 
     [JsonPropertyName("Product__r")]
-    public SalesforceProductRecord ProductRecord { get; set; }
+    public SalesforceProduct ProductRecord { get; set; }
 
     [JsonPropertyName("Work_Order__r")]
     public SalesforceWorkOrderRecord WorkOrderRecord { get; set; }
@@ -30,11 +30,11 @@ public class AcceleratorPartnerWoli
     public string OpportunityId { get; set; }
 
     [JsonPropertyName("Opportunity__r")]
-    public SalesforceOpportunityRecord OpportunityRecord { get; set; }
+    public SalesforceOpportunity OpportunityRecord { get; set; }
 
     [JsonPropertyName("Accelerator_Customer__c")]
     public string CustomerAccountId { get; set; }
 
     [JsonPropertyName("Accelerator_Customer__r")]
-    public CustomerAccount CustomerAccount { get; set; }
+    public SalesforceAccount CustomerAccount { get; set; }
 }

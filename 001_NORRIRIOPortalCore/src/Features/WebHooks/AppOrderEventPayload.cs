@@ -11,7 +11,7 @@ namespace NORRIRIO.Portal.Core.Features.WebHooks
         /// </summary>
         [JsonPropertyName("order")]
         [JsonPropertyOrder(10)]
-        public AppOrderPayload Order { get; set; } = new AppOrderPayload();
+        public AppOrderPayload Order { get; set; } = new AppOrderPayload { SignerUser = new User() };
 
         public AppOrderEventPayload(WebHook webHook) : base(webHook)
         {

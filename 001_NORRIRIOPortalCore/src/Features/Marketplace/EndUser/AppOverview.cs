@@ -25,7 +25,7 @@ public class AppOverview
     [JsonPropertyName("notes")]
     public List<string> Notes { get; set; }
     [JsonPropertyName("screenshots")]
-    public List<AppScreenshot> Screenshots { get; set; }
+    public List<ImageUrlSet> Screenshots { get; set; }
     [JsonPropertyName("editions")]
     public List<EndUserAppEdition> Editions { get; set; }
 }

@@ -9,9 +9,10 @@ public class MissingMarketingDocumentationAndEmail : IAppNotificationRule
     
     public bool Validate(App app)
     {
-        // Needs at least one marketing guide, but Accelerator apps always pass regardless.
-        // Marketing must be non-null even for Accelerator apps, since it is read first.
-        var isValidApp = app.Marketing.MarketingGuides != null && app.Marketing.MarketingGuides.Any();
+        // Needs at least one marketing guide or a marketing email, but Accelerator apps always pass
+        // regardless. Marketing must be non-null even for Accelerator apps, since it is read first.
+        var isValidApp = (app.Marketing.MarketingGuides != null && app.Marketing.MarketingGuides.Any()) ||
+                         !string.IsNullOrEmpty(app.Marketing.Email);
 
         if (app.IntegrationTypes?.Contains(AppIntegrationType.Accelerator) == true)
         {

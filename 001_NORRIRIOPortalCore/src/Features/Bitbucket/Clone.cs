@@ -1,0 +1,8 @@
+namespace NORRIRIO.Portal.Core.Features.Bitbucket;
+
+/// <summary>
+/// A clone link of a repository, one per protocol.
+/// </summary>
+public class Clone
+{
+}

@@ -1,0 +1,8 @@
+namespace NORRIRIO.Portal.Core.Features.Salesforce;
+
+/// <summary>
+/// A contact's role on an opportunity in the sales system.
+/// </summary>
+public class SalesforceOpportunityContactRole
+{
+}
