@@ -2,7 +2,6 @@ using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.AspNetCore.Components.Web;
 using Microsoft.JSInterop;
-using NORRIRIO.Portal.Web.Shared;
 
 namespace NORRIRIO.Portal.Web.Wasm.Components;
 

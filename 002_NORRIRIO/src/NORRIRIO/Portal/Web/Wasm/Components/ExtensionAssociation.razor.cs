@@ -3,7 +3,6 @@ using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.AspNetCore.Components.Web;
 using NORRIRIO.Portal.Core.Entities;
 using NORRIRIO.Portal.Core.Interfaces;
-using NORRIRIO.Portal.Web.Shared;
 using NORRIRIO.Portal.Web.Wasm.Models;
 
 namespace NORRIRIO.Portal.Web.Wasm.Components

@@ -1,6 +1,5 @@
 using Microsoft.AspNetCore.Components.Rendering;
 using NORRIRIO.Portal.Core.Entities.Datacenter;
-using NORRIRIO.Portal.Web.Shared;
 
 namespace NORRIRIO.Portal.Web.Wasm.Components
 {

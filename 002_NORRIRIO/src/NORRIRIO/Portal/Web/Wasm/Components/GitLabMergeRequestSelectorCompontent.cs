@@ -69,16 +69,16 @@ namespace NORRIRIO.Portal.Web.Wasm.Components
             {
                 var projects = await GitLabService.GetProjects("none", false, true);
 
-                // Falls back to an empty project when ProjectId is not found, so the second check
-                // still passes and merge requests are requested for that empty project.
+                // Null when ProjectId is not found, so no merge requests are requested and the
+                // widget shows its missing project message.
                 Project = projects
                     .Where(p => p.Id == ProjectId)
-                    .FirstOrDefault() ?? new GitLabProject();
+                    .FirstOrDefault();
             }
 
             if (Project is not null)
             {
-                MergeRequests = await GitLabService.GetMergeRequestsForProject(Project, GitLabMergeRequestState.Open);
+                MergeRequests = await GitLabService.GetMergeRequestsForProject(Project, GitLabMergeRequestState.Opened);
             }
 
             Loading = false;

@@ -3,11 +3,8 @@ using System.Text.Json;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Forms;
 using Microsoft.AspNetCore.Components.Rendering;
-using NORRIRIO.Portal.Core.Features.Any;
 using NORRIRIO.Portal.Core.Features.Deployment;
 using NORRIRIO.Portal.Core.Features.GitLab;
-using NORRIRIO.Portal.Web.Shared.Components;
-using NORRIRIO.Portal.Web.Wasm.Components.Shared;
 using NORRIRIO.Portal.Web.Wasm.Models;
 using NORRIRIO.Portal.Web.Wasm.Services;
 

@@ -55,8 +55,8 @@ namespace NORRIRIO.Portal.Web.Wasm.Components
         /// <inheritdoc/>
         protected override void OnInitialized()
         {
-            // Applies the default before the projects load; LoadProjects later overwrites it with
-            // the first project.
+            // Applies the default before the projects load; LoadProjects keeps it when the default
+            // project is in the list.
             Input.GitLabProjectId = DefaultProjectId;
         }
 
@@ -90,9 +90,9 @@ namespace NORRIRIO.Portal.Web.Wasm.Components
             Projects = await GitLabService.GetProjects("none", false, true);
             ProjectOptions = Projects.Select(p => new SelectOptions(p.Id.ToString(), $"{p.Name} ({p.NameWithNamespace})")).ToList();
 
-            // Selects the first project whatever DefaultProjectId was; with no projects the id
-            // becomes null.
-            SelectedProject = Projects.FirstOrDefault();
+            // Selects the default project when it is in the list, else the first project; with no
+            // projects the id becomes null.
+            SelectedProject = Projects.FirstOrDefault(p => p.Id == DefaultProjectId) ?? Projects.FirstOrDefault();
             Input.GitLabProjectId = SelectedProject?.Id;
 
             Loading = false;

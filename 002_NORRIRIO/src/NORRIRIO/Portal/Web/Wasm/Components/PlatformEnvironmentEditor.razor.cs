@@ -228,9 +228,9 @@ namespace NORRIRIO.Portal.Web.Wasm.Components
 
         private void BuildModalBody(RenderTreeBuilder body, Extension extension)
         {
-            // The vendor warning sits outside the Editing check, so it shows in both view and edit
-            // modes.
-            if (extension.ExtensionType == ExtensionType.Vendor)
+            // The vendor (SSO) warning sits outside the Editing check, so it shows in both view and
+            // edit modes.
+            if (extension.ExtensionType == ExtensionType.SSO)
             {
                 body.AddMarkupContent(96, "<div class=\"alert alert-warning alert-dismissible show m-4\" role=\"alert\" b-wqc69qr6ou>\r\n                                            Add/update only. Deletion of vendor configurations is not supported.\r\n                                        </div>");
             }

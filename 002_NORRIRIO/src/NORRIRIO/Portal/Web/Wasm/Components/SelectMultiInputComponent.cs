@@ -1,5 +1,4 @@
 using Microsoft.AspNetCore.Components;
-using NORRIRIO.Portal.Web.Shared;
 
 namespace NORRIRIO.Portal.Web.Wasm.Components;
 

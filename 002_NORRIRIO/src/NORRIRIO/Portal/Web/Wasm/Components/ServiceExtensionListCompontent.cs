@@ -1,6 +1,5 @@
 using Microsoft.AspNetCore.Components;
 using NORRIRIO.Portal.Core.Interfaces;
-using NORRIRIO.Portal.Web.Shared;
 
 namespace NORRIRIO.Portal.Web.Wasm.Components;
 

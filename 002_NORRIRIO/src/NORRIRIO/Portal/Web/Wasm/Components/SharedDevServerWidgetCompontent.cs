@@ -2,7 +2,6 @@ using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Web;
 using NORRIRIO.Portal.Core.Entities.Datacenter;
 using NORRIRIO.Portal.Core.Interfaces;
-using NORRIRIO.Portal.Web.Shared;
 
 namespace NORRIRIO.Portal.Web.Wasm.Components;
 
@@ -54,6 +53,7 @@ public class SharedDevServerWidgetCompontent : ComponentBase, IDisposable
             // No persisted data, try fetching
             Loading = true;
             Environments = await SdkExtensionService.GetEnvironments<AwsSandboxEnvironment>(CompanyId);
+            AnyIncidents = (await ServiceHealthService.GetServiceStatuses()).Any(s => !s.Healthy);
             Loading = false;
         }
         else if (widgetData != null)
@@ -101,7 +101,7 @@ public class SharedDevServerWidgetCompontent : ComponentBase, IDisposable
     public async Task ShowCredentials()
     {
         LoadingCredentials = true;
-        var creds = await SdkExtensionService.GetOrCreateEnvironmentCredentials(Environment.PlatformEnvironmentId);
+        var creds = await SdkExtensionService.GetOrCreateEnvironmentCredentials(Environment.PlatformEnvironmentId, CompanyId, null);
         DbUsername = creds.UserName;
         DbPassword = creds.Password;
         LoadingCredentials = false;
@@ -114,7 +114,7 @@ public class SharedDevServerWidgetCompontent : ComponentBase, IDisposable
     {
         GenerateCredsModal?.Close();
         LoadingCredentials = true;
-        var creds = await SdkExtensionService.GetNewEnvironmentCredentials(Environment.PlatformEnvironmentId);
+        var creds = await SdkExtensionService.GetNewEnvironmentCredentials(Environment.PlatformEnvironmentId, CompanyId, null);
         DbUsername = creds.UserName;
         DbPassword = creds.Password;
         LoadingCredentials = false;
