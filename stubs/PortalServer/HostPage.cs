@@ -1,18 +1,23 @@
 // Stand-in for the portal web server's pages: one host page that starts Blazor and places each
 // widget, with the parameters a portal page would pass, taken from the stand-in's data.
 using System.Text.Json;
+using NORRIRIO.Portal.Core.Entities.Community;
 using NORRIRIO.Portal.Core.Entities.Datacenter;
+using NORRIRIO.Portal.Core.Features.Community;
 using NORRIRIO.Portal.Web.Wasm.Models;
 
 namespace PortalServer;
 
 public static class HostPage
 {
-    private record Widget(string Title, string Identifier, object Parameters);
+    private record Widget(string Title, string Identifier, object Parameters, bool InListingForm = false);
 
     private static IEnumerable<Widget> Widgets(PortalData data)
     {
         var page = data.Page;
+        var listing = data.Listing;
+        var community = data.CommunityApps.FirstOrDefault(a => a.CommunityAppId == page.CommunityAppId);
+        var userRating = community?.Ratings?.FirstOrDefault(r => r.UserId == page.UserId)?.Rating;
         return
         [
             new("Status", "status", new { }),
@@ -42,14 +47,40 @@ public static class HostPage
                 Options = data.ServiceExtensions.GetValueOrDefault(page.ServiceId) ?? new List<string>()
             }),
             new("Copy", "copy", new { Text = page.CopyText }),
+            new("Gravatar", "gravatar", new { Email = page.UserEmail }),
+            new("Community rating", "community-rating", new { AppId = community?.CommunityAppId ?? 0, AppRating = Rating(community), UserRating = userRating }),
+            new("My community app", "my-community-editor", new { App = community }),
+            new("Ticket comment", "ticket-comment", new { Comment = data.TicketComments.FirstOrDefault(c => c.Id == page.TicketCommentId) }),
+            new("Description", "q2-markdown-editor", new { InputId = "Input_Description", InputName = "Input.Description", DefaultValue = listing.Description }, true),
+            new("Features", "input-end-user-feature-group", new { InputName = "Input.Features", InputId = "Input_Features", Value = listing.Features, IsEditable = true }, true),
+            new("Screenshots", "input-end-user-screenshot-group", new
+            {
+                InputName = "Input.Screenshots", InputId = "Input_Screenshots", Value = listing.Screenshots, IsEditable = true, page.AppSlug
+            }, true),
+            new("App items", "input-app-item", new { InputName = "Input.Items", InputId = "Input_Items", Value = listing.Items, IsEditable = true }, true),
+            new("App editions", "input-app-edition", new { PropertyName = "Input.Editions", Value = listing.Editions, IsEditable = true }, true),
         ];
     }
 
+    /// <summary>
+    /// The app's average rating and vote count, from the ratings kept.
+    /// </summary>
+    private static CommunityAppRating Rating(CommunityApp app) => app?.Ratings is { Count: > 0 } ratings
+        ? new CommunityAppRating(app.CommunityAppId, ratings.Average(r => r.Rating), ratings.Count)
+        : null;
+
     public static string Render(PortalData data)
     {
-        var widgets = Widgets(data).ToList();
-        var sections = string.Concat(widgets.Select((w, i) =>
+        List<Widget> widgets;
+        lock (data)
+        {
+            widgets = Widgets(data).ToList();
+        }
+
+        string Sections(bool inListingForm) => string.Concat(widgets.Select((w, i) => w.InListingForm != inListingForm ? "" :
             $"<section><h2>{w.Title}</h2><div id=\"widget-{i}\"></div></section>\n"));
+        var sections = Sections(false) +
+            $"<form method=\"post\"><h2>App listing</h2>\n{Sections(true)}<button type=\"submit\">Save listing</button></form>\n";
         var placements = JsonSerializer.Serialize(widgets.Select((w, i) =>
             new { element = $"widget-{i}", w.Identifier, w.Parameters }), JsonSerializerOptions.Web);
         return $$"""
@@ -59,6 +90,8 @@ public static class HostPage
                 <meta charset="utf-8" />
                 <title>NORRIRIO portal (stand-in)</title>
                 <base href="/" />
+                <link href="_content/PSC.Blazor.Components.MarkdownEditor/css/easymde.min.css" rel="stylesheet" />
+                <link href="_content/PSC.Blazor.Components.MarkdownEditor/css/markdowneditor.css" rel="stylesheet" />
                 <style>
                     /* The few Bootstrap rules the widgets rely on to open and close, as the portal's own styles give them. */
                     .d-none, .visually-hidden, .dropdown-menu:not(.show) { display: none; }
@@ -71,6 +104,8 @@ public static class HostPage
             <body>
             <h1>NORRIRIO portal (stand-in)</h1>
             {{sections}}
+            <script src="_content/PSC.Blazor.Components.MarkdownEditor/js/easymde.min.js"></script>
+            <script src="_content/PSC.Blazor.Components.MarkdownEditor/js/markdownEditor.js"></script>
             <script src="_framework/blazor.webassembly.js" autostart="false"></script>
             <script>
                 // The app registers its widgets once its Program has run, a moment after start.

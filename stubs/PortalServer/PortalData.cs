@@ -1,12 +1,16 @@
 // Stand-in for the portal web server's data: the in-memory store the stand-in loads from its JSON
 // data file and answers the widgets' routes from.
 using System.Text.Json.Serialization;
+using NORRIRIO.Portal.Core.Entities.Community;
 using NORRIRIO.Portal.Core.Entities.Datacenter;
 using NORRIRIO.Portal.Core.Features.AWS.ApiGateway;
 using NORRIRIO.Portal.Core.Features.Datacenter;
 using NORRIRIO.Portal.Core.Features.Deployment;
 using NORRIRIO.Portal.Core.Features.GitLab;
 using NORRIRIO.Portal.Core.Features.Health;
+using NORRIRIO.Portal.Core.Features.Jira;
+using NORRIRIO.Portal.Core.Features.Marketplace.EndUser.WASM;
+using NORRIRIO.Portal.Web.Shared.Models;
 
 namespace PortalServer;
 
@@ -24,6 +28,27 @@ public class PortalData
     public List<InstallRequest> InstallRequests { get; set; } = new();
     public List<GitLabProject> GitLabProjects { get; set; } = new();
     public List<MergeRequest> MergeRequests { get; set; } = new();
+    public List<CommunityApp> CommunityApps { get; set; } = new();
+    public List<JiraIssueComment> TicketComments { get; set; } = new();
+    public Listing Listing { get; set; } = new();
+
+    /// <summary>
+    /// Uploaded files by "id/name", served back at /files/id/name.
+    /// </summary>
+    [JsonIgnore]
+    public Dictionary<string, byte[]> Files { get; } = new();
+}
+
+/// <summary>
+/// The parts of an app's marketplace listing the portal's listing form posts.
+/// </summary>
+public class Listing
+{
+    public string Description { get; set; }
+    public List<AppWASMFeature> Features { get; set; } = new();
+    public List<AppWASMScreenshot> Screenshots { get; set; } = new();
+    public List<InputAppItemModel> Items { get; set; } = new();
+    public List<InputAppEditionModel> Editions { get; set; } = new();
 }
 
 /// <summary>
@@ -45,6 +70,11 @@ public class PageData
     public int MergeRequestProjectId { get; set; }
     public DeploymentEnvironmentType DeploymentEnvironment { get; set; }
     public string CopyText { get; set; }
+    public string UserId { get; set; }
+    public string UserEmail { get; set; }
+    public int CommunityAppId { get; set; }
+    public string AppSlug { get; set; }
+    public string TicketCommentId { get; set; }
 }
 
 /// <summary>

@@ -31,8 +31,13 @@ public class PortalApi : HttpMessageHandler
             return new HttpResponseMessage(HttpStatusCode.NotFound);
         }
 
-        var result = answer(body);
-        return result as HttpResponseMessage ?? new HttpResponseMessage { Content = JsonContent.Create(result) };
+        // A string answer is JSON as it stands, such as the request body echoed back.
+        return answer(body) switch
+        {
+            HttpResponseMessage response => response,
+            string json => new HttpResponseMessage { Content = new StringContent(json, System.Text.Encoding.UTF8, "application/json") },
+            var result => new HttpResponseMessage { Content = JsonContent.Create(result) },
+        };
     }
 }
 

@@ -3,8 +3,6 @@ using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.AspNetCore.Components.Web;
 using Microsoft.JSInterop;
 using NORRIRIO.Portal.Core;
-using NORRIRIO.Portal.Core.Services;
-using NORRIRIO.Portal.Web.Shared.Components;
 namespace NORRIRIO.Portal.Web.Wasm.Components
 {
     public class CommunityRating : CommunityRatingCompontent

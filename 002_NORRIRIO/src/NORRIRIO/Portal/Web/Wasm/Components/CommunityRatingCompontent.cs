@@ -41,16 +41,11 @@ namespace NORRIRIO.Portal.Web.Wasm.Components
         public ICommunityService? CommunityService { get; set; }
 
         /// <inheritdoc/>
-        protected override void OnAfterRender(bool firstRender)
+        protected override void OnParametersSet()
         {
-            if (firstRender)
-            {
-                // Gives an unrated app a zero rating with zero votes, so HandleRating can do its
-                // averaging arithmetic.
-                AppRating ??= new CommunityAppRating(AppId, 0.0, 0);
-
-                StateHasChanged();
-            }
+            // Gives an unrated app a zero rating with zero votes before it renders, so the average
+            // shows and HandleRating can do its averaging arithmetic.
+            AppRating ??= new CommunityAppRating(AppId, 0.0, 0);
         }
 
         /// <summary>

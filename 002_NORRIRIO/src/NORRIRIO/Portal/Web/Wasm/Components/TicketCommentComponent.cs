@@ -1,7 +1,6 @@
 using Microsoft.AspNetCore.Components;
 using NORRIRIO.Portal.Core.Features.Jira;
 using NORRIRIO.Portal.Core.Interfaces;
-using NORRIRIO.Portal.Web.Shared;
 
 namespace NORRIRIO.Portal.Web.Wasm.Components;
 
@@ -18,12 +17,14 @@ public class TicketCommentComponent : ComponentBase
 
     protected override void OnInitialized()
     {
+        // Saving without typing keeps the comment as it is.
+        _updateComment = Comment.Body;
     }
     
     public async Task SaveComment()
     {
         Submitting = true;
-        var updated = await JiraService.UpdateIssueComment(Comment.TicketId, Comment.Id, _updateComment);
+        var updated = await JiraService.UpdateIssueComment(Comment.TicketId, Comment.Id, _updateComment, null);
         // The returned comment replaces the shown one only when it belongs to the same ticket;
         // editing closes either way.
         if (updated.TicketId == Comment.TicketId)

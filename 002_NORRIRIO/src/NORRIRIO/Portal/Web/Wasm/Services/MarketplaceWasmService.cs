@@ -1,5 +1,4 @@
 using NORRIRIO.Portal.Core.Entities.Identity;
-using NORRIRIO.Portal.Core.Features.Common;
 using NORRIRIO.Portal.Core.Interfaces;
 using System.Net.Http;
 

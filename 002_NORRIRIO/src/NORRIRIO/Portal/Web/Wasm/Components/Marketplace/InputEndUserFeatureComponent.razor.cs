@@ -1,7 +1,6 @@
 using Microsoft.AspNetCore.Components;
 using NORRIRIO.Portal.Core.Features.Marketplace.EndUser.WASM;
 using NORRIRIO.Portal.Core.Interfaces;
-using NORRIRIO.Portal.Web.Shared.Components.Common;
 
 namespace NORRIRIO.Portal.Web.Wasm.Components.Marketplace
 {

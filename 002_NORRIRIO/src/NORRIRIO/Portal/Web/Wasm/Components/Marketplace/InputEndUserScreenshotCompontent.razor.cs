@@ -47,12 +47,8 @@ namespace NORRIRIO.Portal.Web.Wasm.Components.Marketplace
                 url = string.Empty;
             }
 
-            if (string.IsNullOrEmpty(url))
-            {
-                // Nothing in this method clears the flag, so after one failure it stays set even
-                // when a later upload succeeds.
-                ScreenshotError = true;
-            }
+            // Set by a failed upload and cleared by the next one that succeeds.
+            ScreenshotError = string.IsNullOrEmpty(url);
             UploadingContent = false;
         }
     }
