@@ -88,7 +88,7 @@ app.MapPut("api/v1/community/{appId:int}/rating", (int appId, CommunityUserRatin
 {
     lock (store)
     {
-        var app = store.CommunityApps.FirstOrDefault(a => a.CommunityAppId == appId);
+        var app = FindApp(appId);
         if (app == null)
         {
             return Results.NotFound();
@@ -104,7 +104,7 @@ app.MapPut("api/v1/community/{id:int}", (int id, CommunityApp body) =>
 {
     lock (store)
     {
-        var app = store.CommunityApps.FirstOrDefault(a => a.CommunityAppId == id);
+        var app = FindApp(id);
         if (app == null)
         {
             return Results.NotFound();
@@ -119,7 +119,7 @@ app.MapPost("api/v1/community/{appId:int}/content", (int appId, CommunityAppCont
 {
     lock (store)
     {
-        var app = store.CommunityApps.FirstOrDefault(a => a.CommunityAppId == appId);
+        var app = FindApp(appId);
         if (app == null)
         {
             return Results.NotFound();
@@ -152,7 +152,7 @@ app.MapDelete("api/v1/community/{appId:int}/content/{contentId:int}", (int appId
     lock (store)
     {
         var content = FindContent(appId, contentId);
-        return content != null && store.CommunityApps.First(a => a.CommunityAppId == appId).Content.Remove(content)
+        return content != null && FindApp(appId).Content.Remove(content)
             ? Results.NoContent()
             : Results.NotFound();
     }
@@ -222,8 +222,10 @@ app.MapPost("/", async (HttpRequest request) =>
 
 app.Run();
 
+CommunityApp FindApp(int appId) => store.CommunityApps.FirstOrDefault(a => a.CommunityAppId == appId);
+
 CommunityAppContent FindContent(int appId, int contentId) =>
-    store.CommunityApps.FirstOrDefault(a => a.CommunityAppId == appId)?.Content?.FirstOrDefault(c => c.CommunityAppContentId == contentId);
+    FindApp(appId)?.Content?.FirstOrDefault(c => c.CommunityAppContentId == contentId);
 
 // Keeps an uploaded file's bytes, served back at the URL returned.
 async Task<string> Keep(IFormFile file)
