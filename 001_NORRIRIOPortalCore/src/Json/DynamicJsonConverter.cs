@@ -25,10 +25,9 @@ namespace NORRIRIO.Portal.Core.Json
                     return l;
                 case JsonTokenType.Number:
                     return reader.GetDouble();
-                // Strings that parse as dates come back as formatted text that depends on the
-                // current culture, not as a DateTime.
+                // Strings that parse as dates come back as a DateTime.
                 case JsonTokenType.String when reader.TryGetDateTime(out var datetime):
-                    return datetime.ToString();
+                    return datetime;
                 case JsonTokenType.String:
                     return reader.GetString();
                 case JsonTokenType.StartObject:

@@ -9,7 +9,7 @@ namespace NORRIRIO.Portal.Core.Json;
 /// 
 /// <see href="https://learn.microsoft.com/en-us/dotnet/api/system.text.json.serialization.jsonconverterattribute"/> 
 /// </summary>
-[AttributeUsage(AttributeTargets.Class | AttributeTargets.Property, AllowMultiple = false)]
+[AttributeUsage(AttributeTargets.Class | AttributeTargets.Enum | AttributeTargets.Property, AllowMultiple = false)]
 public class JsonStringEnumConverterAttribute : JsonConverterAttribute
 {
     private readonly JsonNamingPolicy _namingPolicy;

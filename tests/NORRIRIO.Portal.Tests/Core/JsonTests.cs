@@ -83,6 +83,13 @@ public class JsonTests
     }
 
     [Fact]
+    public void Service_payloads_read_a_top_level_group_and_an_icon_url()
+    {
+        Assert.Null(JsonSerializer.Deserialize<GitLabGroup>("""{"id":4,"parent_id":null}""").ParentId);
+        Assert.Equal("https://cdn.example/icon.png", JsonSerializer.Deserialize<AppOverview>("""{"iconUrl":"https://cdn.example/icon.png"}""").IconUrl);
+    }
+
+    [Fact]
     public void Platform_extensions_of_all_four_kinds_read_with_ids_and_numbers_given_as_strings()
     {
         var extensions = JsonSerializer.Deserialize<EnvironmentExtensions>("""

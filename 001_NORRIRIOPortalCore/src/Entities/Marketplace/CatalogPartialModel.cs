@@ -119,11 +119,11 @@ public class CatalogPartialModel
         var filterTags = new List<string>();
         if (Filter.Tags != null)
         {
-            filterTags = Filter.Tags.Where(a => a != null).ToList();
+            filterTags = Filter.Tags.Where(a => a != null).Distinct().ToList();
             if (filterTags.Any())
             {
-                // An app must carry every requested tag, not just one; null entries in the filter
-                // are ignored.
+                // An app must carry every requested tag, not just one; null and repeated entries in
+                // the filter are ignored.
                 Apps.RemoveAll(a => a.Tags == null || a.Tags.Intersect(filterTags).Count() != filterTags.Count);
             }
         }

@@ -95,11 +95,10 @@ namespace NORRIRIO.Portal.Core.Features.GitLab
         public string CreatedAt { get; set; }
 
         /// <summary>
-        /// A non-nullable int; a JSON null here (for example for a top-level group) makes
-        /// deserialisation fail.
+        /// Null for a top-level group.
         /// </summary>
         [JsonPropertyName("parent_id")]
-        public int ParentId { get; set; }
+        public int? ParentId { get; set; }
 
         /// <summary>
         /// Ignored, so the bool type is never checked against the value the service sends.

@@ -92,10 +92,9 @@ public static class ResourceHelpers
             return "";
         }
 
-        resource = resource.Replace("https://", "");
+        resource = resource.ToLower().Replace("https://", "");
         return resource
             .Replace("/", "")
-            .ToLower()
             .Trim();
     }
 }

@@ -11,11 +11,8 @@ public class AppOverview
 {
     [JsonPropertyName("id")]
     public string Id { get; set; }
-    /// <summary>
-    /// Typed int despite the name; incoming JSON must carry a number here or deserialization fails.
-    /// </summary>
     [JsonPropertyName("iconUrl")]
-    public int IconUrl { get; set; }
+    public string IconUrl { get; set; }
     [JsonPropertyName("tagline")]
     public string TagLine { get; set; }
     [JsonPropertyName("heading")]
