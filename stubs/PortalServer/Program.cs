@@ -80,8 +80,8 @@ app.MapGet("api/v1.0/platform/installs/extensions/{id:int}", (int id) =>
 });
 
 app.MapGet("api/v1/gitlab/projects", () => store.GitLabProjects);
-app.MapGet("api/v1/gitlab/merge-requests/{projectId:int}", (int projectId) =>
-    store.MergeRequests.Where(m => m.ProjectId == projectId && m.State == "opened").Cast<GitLabMergeRequest>().ToList());
+app.MapGet("api/v1/gitlab/merge-requests/{projectId:int}", (int projectId, string state) =>
+    store.MergeRequests.Where(m => m.ProjectId == projectId && (state == "all" || m.State == state)).Cast<GitLabMergeRequest>().ToList());
 
 // Community apps: the signed-in user's rating, the app's fields and its image content.
 app.MapPut("api/v1/community/{appId:int}/rating", (int appId, CommunityUserRatingRequest body) =>

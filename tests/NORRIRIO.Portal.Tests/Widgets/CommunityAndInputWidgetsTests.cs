@@ -91,6 +91,20 @@ public class CommunityAndInputWidgetsTests : WidgetTest
         Assert.Contains(Api.Requests, r => r.Route == "PUT api/v1/community/5" && r.Body.Contains("\"moreDetailsContent\":\"new details\""));
     }
 
+    [Fact]
+    public async Task The_community_editor_shows_no_added_content_or_saved_message_when_the_portal_refuses()
+    {
+        var editor = Render<MyCommunityEditor>(p => p.Add(e => e.App, App()));
+
+        editor.Find("button:contains('Add Image')").Click();
+        editor.Find("button:contains('Update Additional Project Information')").Click();
+
+        editor.WaitForAssertion(() => Assert.Equal(2, Api.Requests.Count));
+        Assert.Equal(2, editor.FindAll(".card").Count);
+        Assert.DoesNotContain("Additional content updated successfully.", editor.Markup);
+        Assert.Null(await Services.GetRequiredService<ICommunityService>().UpdateContent(5, new CommunityAppContent { CommunityAppContentId = 1 }));
+    }
+
     private static JiraIssueComment Comment() => new() { TicketId = "DEV-1", Id = "10", Name = "Ana", Body = "Original text", AllowUpdate = true };
 
     [Fact]

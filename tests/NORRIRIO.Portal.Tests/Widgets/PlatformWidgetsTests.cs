@@ -84,7 +84,7 @@ public class PlatformWidgetsTests : WidgetTest
     [InlineData(DeploymentEnvironmentType.Staging, new[] { "7", "8" })]
     public void The_merge_request_selector_offers_only_production_merge_requests_for_production(DeploymentEnvironmentType environment, string[] offered)
     {
-        Api.On("GET api/v1/gitlab/projects", Projects).On("GET api/v1/gitlab/merge-requests/102", new[]
+        Api.On("GET api/v1/gitlab/projects", Projects).On("GET api/v1/gitlab/merge-requests/102?state=opened", new[]
         {
             new GitLabMergeRequest { Iid = 7, Title = "Release", SourceBranch = "release", TargetBranch = "production" },
             new GitLabMergeRequest { Iid = 8, Title = "Feature", SourceBranch = "feature", TargetBranch = "main" },
@@ -175,7 +175,7 @@ public class PlatformWidgetsTests : WidgetTest
     }
 
     [Fact]
-    public void The_environment_editor_downloads_the_indented_config_as_a_file()
+    public void The_environment_editor_downloads_the_indented_saved_config_as_a_file()
     {
         Api.On("GET api/v1/platform/environments/ENV/extensions", EnvironmentExtensions()).On("GET api/v1/platform/services", PlatformServices);
         var module = JSInterop.SetupModule("./js/download.js");
@@ -183,6 +183,9 @@ public class PlatformWidgetsTests : WidgetTest
         var editor = Render<PlatformEnvironmentEditor>(p => p.Add(e => e.EnvironmentId, "ENV"));
 
         editor.WaitForAssertion(() => editor.FindAll("button").First(b => b.TextContent.Contains("Configuration")).Click());
+        editor.Find(".modal-footer button:contains('Edit')").Click();
+        editor.Find("textarea").Change("""{"theme": "dark"}""");
+        editor.Find("button:contains('Cancel')").Click();
         editor.Find(".modal-footer button:contains('Download')").Click();
 
         Assert.Single(module.VerifyInvoke("downloadFile").Arguments, "Form-24.json");

@@ -31,10 +31,11 @@ public class PortalApi : HttpMessageHandler
             return new HttpResponseMessage(HttpStatusCode.NotFound);
         }
 
-        // A string answer is JSON as it stands, such as the request body echoed back.
+        // A string answer is JSON as it stands, such as the request body echoed back; a task answers once it completes.
         return answer(body) switch
         {
             HttpResponseMessage response => response,
+            Task<HttpResponseMessage> pending => await pending,
             string json => new HttpResponseMessage { Content = new StringContent(json, System.Text.Encoding.UTF8, "application/json") },
             var result => new HttpResponseMessage { Content = JsonContent.Create(result) },
         };

@@ -37,6 +37,21 @@ public class StatusAndUsageTests : WidgetTest
     }
 
     [Fact]
+    public async Task Status_removed_while_its_first_load_is_awaited_disposes_cleanly()
+    {
+        this.AddBunitPersistentComponentState();
+        Services.AddScoped<IServiceHealthService, ServiceHealthService>();
+        var load = new TaskCompletionSource<HttpResponseMessage>();
+        Api.On("GET api/v1.0/admin/status/services", load.Task);
+        Render<Status>();
+
+        await DisposeComponentsAsync();
+        load.SetResult(new HttpResponseMessage(System.Net.HttpStatusCode.NotFound));
+
+        Assert.False(Renderer.UnhandledException.IsCompleted);
+    }
+
+    [Fact]
     public void Usage_lists_quota_plans_most_used_first_with_used_of_limit()
     {
         Services.AddScoped<CaliperAPIService>();

@@ -55,9 +55,10 @@ namespace NORRIRIO.Portal.Web.Wasm.Components
                     // loading state.
                     Loading = false;
                 }
-                catch (System.Exception)
+                catch (System.Exception e)
                 {
                     Loading = false;
+                    Logger.LogError(e, "The Caliper API usage could not be loaded.");
                 }
 
                 var sortedUsages = new List<CaliperApiUsage>();

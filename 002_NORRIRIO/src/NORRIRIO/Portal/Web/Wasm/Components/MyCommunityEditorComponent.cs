@@ -26,7 +26,11 @@ public class MyCommunityEditorComponent : ComponentBase
     public async Task AddContent()
     {
         var order = Content.Count == 0 ? 0 : Content.Max(c => c.Order) + 1;
-        Content.Add(await CommunityService.AddContent(AppId, new CommunityAppContent { Order = order }));
+        var content = await CommunityService.AddContent(AppId, new CommunityAppContent { Order = order });
+        if (content != null)
+        {
+            Content.Add(content);
+        }
     }
 
     /// <summary>
@@ -57,7 +61,9 @@ public class MyCommunityEditorComponent : ComponentBase
     public async Task UpdateMoreDetailsContent()
     {
         App.MoreDetailsContent = MoreDetailsContent;
-        await CommunityService.UpdateAppAsync(App, null);
-        _ = TimedDisplay.ShowContent();
+        if (await CommunityService.UpdateAppAsync(App, null) != null)
+        {
+            _ = TimedDisplay.ShowContent();
+        }
     }
 }

@@ -245,11 +245,11 @@ namespace NORRIRIO.Portal.Web.Wasm.Components
                 body.OpenElement(100, "textarea");
                 body.AddAttribute(101, "class", "form-control highlight html code-editor");
                 body.AddAttribute(102, "rows", "20");
-                body.AddAttribute(103, "value", BindConverter.FormatValue(extension.Config));
-                // The binder writes straight into extension.Config when the textarea commits, on
-                // change rather than on each keystroke. Cancel only clears Editing, so an edit
-                // that has already committed stays in Config.
-                body.AddAttribute(104, "onchange", EventCallback.Factory.CreateBinder(this, value => extension.Config = value, extension.Config));
+                body.AddAttribute(103, "value", BindConverter.FormatValue(EditedConfig));
+                // The binder writes into EditedConfig when the textarea commits, on change rather
+                // than on each keystroke. Only Save copies it into extension.Config, so Cancel
+                // leaves the saved configuration as it was.
+                body.AddAttribute(104, "onchange", EventCallback.Factory.CreateBinder(this, value => EditedConfig = value, EditedConfig));
                 // This tells the renderer the browser changes "value" itself, so the next diff
                 // compares against what the user typed.
                 body.SetUpdatesAttributeName("value");
@@ -320,8 +320,8 @@ namespace NORRIRIO.Portal.Web.Wasm.Components
                 footer.AddAttribute(145, ScopeAttribute);
                 footer.OpenElement(146, "button");
                 // Flipping Editing makes the next render swap both the body and the footer into
-                // edit mode.
-                footer.AddAttribute(147, "onclick", EventCallback.Factory.Create<MouseEventArgs>(this, () => { Editing = true; }));
+                // edit mode, starting from the saved configuration.
+                footer.AddAttribute(147, "onclick", EventCallback.Factory.Create<MouseEventArgs>(this, () => { Editing = true; EditedConfig = extension.Config; }));
                 footer.AddAttribute(148, "class", "btn btn-white");
                 footer.AddAttribute(149, ScopeAttribute);
                 footer.AddMarkupContent(150, "<i class=\"fe fe-edit\" b-wqc69qr6ou></i> Edit\r\n                                                ");
@@ -336,8 +336,8 @@ namespace NORRIRIO.Portal.Web.Wasm.Components
             footer.AddAttribute(152, "class", "d-grid gap-2 w-100");
             footer.AddAttribute(153, ScopeAttribute);
             footer.OpenElement(154, "button");
-            // Save takes the extension whose Config has already been updated by the textarea
-            // binder.
+            // Save sends the edited configuration and, once stored, keeps it as the extension's
+            // Config.
             footer.AddAttribute(155, "onclick", EventCallback.Factory.Create<MouseEventArgs>(this, () => SaveConfig(extension)));
             footer.AddAttribute(156, "type", "button");
             footer.AddAttribute(157, "class", "btn btn-primary");

@@ -24,6 +24,7 @@ public class PlatformEnvironmentEditorCompontent : ComponentBase
     public List<Extension> Extensions { get; set; } = new();
     public Dictionary<string, Modal> ExtensionModals { get; set; } = new();
     public bool Editing { get; set; }
+    public string EditedConfig { get; set; }
     public string ErrorDescription { get; set; }
 
     protected override async Task OnInitializedAsync()
@@ -76,14 +77,15 @@ public class PlatformEnvironmentEditorCompontent : ComponentBase
 
     public async Task SaveConfig(Extension extension)
     {
-        ErrorDescription = FormatJson(extension.Config).Item2;
+        ErrorDescription = FormatJson(EditedConfig).Item2;
         if (ErrorDescription != null)
         {
             return;
         }
 
-        if (await SdkExtensionService.UpdateEnvironmentExtension(CompanyId, EnvironmentId, extension.Id, extension.Config))
+        if (await SdkExtensionService.UpdateEnvironmentExtension(CompanyId, EnvironmentId, extension.Id, EditedConfig))
         {
+            extension.Config = EditedConfig;
             Editing = false;
         }
         else

@@ -12,6 +12,7 @@ public class StatusCompontent : ComponentBase, IDisposable
     private const string PersistKey = "fetchStatusData";
     private PersistingComponentStateSubscription _persistingSubscription;
     private System.Timers.Timer _timer;
+    private bool _disposed;
 
     [Inject] public IServiceHealthService ServiceHealthService { get; set; }
     [Inject] public PersistentComponentState ApplicationState { get; set; }
@@ -38,8 +39,12 @@ public class StatusCompontent : ComponentBase, IDisposable
         
         ServicesNotOperational = ServiceStatuses.Count(s => !s.Healthy);
         
-        // Started after the first load, so the first refresh comes 30 seconds in.
-        CreateTimer();
+        // Started after the first load, so the first refresh comes 30 seconds in; not started when
+        // the component was removed while that load was awaited.
+        if (!_disposed)
+        {
+            CreateTimer();
+        }
     }
     
     void CreateTimer()
@@ -73,8 +78,10 @@ public class StatusCompontent : ComponentBase, IDisposable
     public void Dispose()
     {
         _persistingSubscription.Dispose();
-        // Stops further refreshes after the component is removed.
-        _timer.Dispose();
+        // Stops further refreshes after the component is removed; the timer is null while the
+        // first load is still awaited.
+        _disposed = true;
+        _timer?.Dispose();
         GC.SuppressFinalize(this);
     }
 }

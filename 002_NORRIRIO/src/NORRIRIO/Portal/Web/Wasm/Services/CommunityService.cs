@@ -54,8 +54,8 @@ public class CommunityService : ICommunityService
     }
 
     /// <summary>
-    /// Always returns the app it was given, never a server copy, so fields the server sets are not
-    /// reflected and a failed save looks like a successful one.
+    /// Returns the app it was given, never a server copy, so fields the server sets are not
+    /// reflected; returns null when the save fails.
     /// </summary>
     public async Task<CommunityApp> UpdateAppAsync(CommunityApp app, string userId)
     {
@@ -66,6 +66,7 @@ public class CommunityService : ICommunityService
         }
         catch (Exception)
         {
+            return null;
         }
 
         return app;
@@ -116,9 +117,8 @@ public class CommunityService : ICommunityService
         }
         catch (Exception)
         {
-            // On failure the unsaved input comes back unchanged. It looks the same as a success,
-            // with no server-assigned id filled in.
-            return content;
+            // Nothing was added, so there is no content to hand back.
+            return null;
         }
     }
 
@@ -179,7 +179,7 @@ public class CommunityService : ICommunityService
         }
         catch (Exception)
         {
-            return content;
+            return null;
         }
     }
 

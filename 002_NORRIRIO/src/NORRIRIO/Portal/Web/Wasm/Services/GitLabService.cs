@@ -25,8 +25,8 @@ public class GitLabService : IGitLabService
         List<GitLabMergeRequest>? gitLabMergeRequests;
         try
         {
-            // Only the project id goes into the route; the requested state is not sent.
-            gitLabMergeRequests = await _httpClient.GetFromJsonAsync<List<GitLabMergeRequest>>($"api/v1/gitlab/merge-requests/{gitLabProject.Id}");
+            // The project id goes into the route and the requested state, such as "opened", into the query.
+            gitLabMergeRequests = await _httpClient.GetFromJsonAsync<List<GitLabMergeRequest>>($"api/v1/gitlab/merge-requests/{gitLabProject.Id}?state={state.ToString().ToLower()}");
         }
         catch (Exception)
         {
