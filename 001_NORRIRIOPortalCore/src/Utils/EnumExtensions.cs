@@ -1,5 +1,7 @@
 using System;
+using System.ComponentModel.DataAnnotations;
 using System.Linq;
+using System.Reflection;
 
 namespace NORRIRIO.Portal.Core.Utils;
 
@@ -15,7 +17,7 @@ public static class EnumExtensions
         var typeMember = enumValue.GetType().GetMember(enumValue.ToString());
         var memberInfo = typeMember.First();
 
-        var display = System.Reflection.CustomAttributeExtensions.GetCustomAttribute<System.ComponentModel.DataAnnotations.DisplayAttribute>(memberInfo, false);
+        var display = memberInfo.GetCustomAttribute<DisplayAttribute>(false);
 
         return display != null ? (display.GetName() ?? memberInfo.Name) : memberInfo.Name;
     }

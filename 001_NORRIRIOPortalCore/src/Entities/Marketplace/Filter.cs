@@ -18,10 +18,10 @@ public class Filter
     /// </summary>
     public bool IsDefault()
     {
-        var defaultFlag = new Filter();
-        return IntegrationType == defaultFlag.IntegrationType &&
-               FeatureType == defaultFlag.FeatureType &&
-               SortType == defaultFlag.SortType &&
+        var defaultFilter = new Filter();
+        return IntegrationType == defaultFilter.IntegrationType &&
+               FeatureType == defaultFilter.FeatureType &&
+               SortType == defaultFilter.SortType &&
                !FilterType.Any() &&
                string.IsNullOrEmpty(Query) &&
                !Tags.Any();

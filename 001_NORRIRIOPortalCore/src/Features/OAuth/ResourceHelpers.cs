@@ -38,8 +38,7 @@ public static class ResourceHelpers
             return "";
         }
         // Safe to take the first item because the filter above guaranteed exactly one.
-        var existingScopeResource = JsonSerializer.Deserialize<HashSet<string>>(customCompanyScope.Resources).First();
-        return existingScopeResource;
+        return JsonSerializer.Deserialize<HashSet<string>>(customCompanyScope.Resources).First();
     }
 
     public static string FormatTopResource(string resource)

@@ -12,7 +12,6 @@ public static class ScopeHelpers
 {
     public static List<Scope> GetEnvironmentScopes(IList<Scope> availableScopes, string? resource)
     {
-        ResourceHelpers.Comparer();
         // Keeps environment scopes, then drops those whose resource list does not contain the
         // given resource. A null or empty resource keeps every environment scope.
         return availableScopes.Where(s => IsEnvironmentScope(s.Name))
@@ -38,7 +37,6 @@ public static class ScopeHelpers
 
     public static List<Scope> GetUsageTokenScopes(IList<Scope> availableScopes, string resource)
     {
-        ResourceHelpers.Comparer();
         return availableScopes.Where(s => IsUsageTokenScope(s.Name))
                             .Where(s => IfResourceExistsDoesScopeMatch(s.Resources, resource))
                             .ToList();
@@ -58,7 +56,6 @@ public static class ScopeHelpers
 
     public static List<Scope> GetEndpointScopes(IList<Scope> availableScopes, string resource)
     {
-        ResourceHelpers.Comparer();
         return availableScopes.Where(s => IsEndpointScope(s.Name))
                             .Where(s => IfResourceExistsDoesScopeMatch(s.Resources, resource))
                             .ToList();
