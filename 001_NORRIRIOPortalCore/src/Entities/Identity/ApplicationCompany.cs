@@ -36,7 +36,7 @@ public class ApplicationCompany : BaseEntity
     /// </summary>
     [NotMapped]
     public string SalesforceAccountNumber
-        => Claims?.FirstOrDefault(c => c.ClaimType == "salesforce.account_number")?.ClaimValue;
+        => Claims?.FirstOrDefault(c => c.ClaimType == ClaimTypes.SalesforceAccountNumber)?.ClaimValue;
 
     /// <summary>
     /// Virtual so the collection can be lazily loaded; it may be null if never loaded or set.

@@ -5,7 +5,7 @@ namespace NORRIRIO.Portal.Core.Features.Identity {
         /// <summary>
         /// Returns null when no group claim is present; if several exist, the first wins.
         /// </summary>
-        public static string GetGitLabGroup(this IList<Claim> claims) => claims.FirstOrDefault(c => c.Type == "com.q2.claims.environment.gitlab_group")?.Value;
+        public static string GetGitLabGroup(this IList<Claim> claims) => claims.FirstOrDefault(c => c.Type == ClaimTypes.GitlabGroupClaim)?.Value;
 
         /// <summary>
         /// Values that do not parse as a CompanyProgramType are skipped, so the list may be shorter
@@ -13,7 +13,7 @@ namespace NORRIRIO.Portal.Core.Features.Identity {
         /// </summary>
         public static List<CompanyProgramType> GetCompanyProgramTypes(this IList<Claim> claims) {
             List<CompanyProgramType> companyProgramTypes = new();
-            List<Claim> claimList = claims.Where(c => c.Type == "com.q2.claims.company.program").ToList();
+            List<Claim> claimList = claims.Where(c => c.Type == ClaimTypes.ProgramTypeClaim).ToList();
 
             foreach (Claim claim in claimList)
             {
@@ -23,7 +23,7 @@ namespace NORRIRIO.Portal.Core.Features.Identity {
             return companyProgramTypes;
         }
 
-        public static string GetSalesforceAccountNumber(this IList<Claim> claims) => claims.FirstOrDefault(c => c.Type == "salesforce.account_number")?.Value;
+        public static string GetSalesforceAccountNumber(this IList<Claim> claims) => claims.FirstOrDefault(c => c.Type == ClaimTypes.SalesforceAccountNumber)?.Value;
         /// <summary>
         /// The FI number is the account number up to the first '-', e.g. "1234-56" gives "1234";
         /// with no '-', the whole value.

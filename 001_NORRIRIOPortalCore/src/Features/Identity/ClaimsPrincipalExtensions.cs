@@ -13,28 +13,28 @@ public static class ClaimsPrincipalExtensions
     public static string GetUserId(this ClaimsPrincipal principal) => 
         principal.FindFirstValue(System.Security.Claims.ClaimTypes.NameIdentifier);
     public static string GetCompanyId(this ClaimsPrincipal principal) => 
-        principal.FindFirstValue("com.q2.claims.company.id");
+        principal.FindFirstValue(ClaimTypes.CompanyIdClaim);
     public static string GetUserName(this ClaimsPrincipal principal) => 
-        principal.FindFirstValue("username");
+        principal.FindFirstValue(ClaimTypes.Username);
     public static string GetFullName(this ClaimsPrincipal principal) => 
-        principal.FindFirstValue("name");
+        principal.FindFirstValue(ClaimTypes.Name);
     public static string GetGivenName(this ClaimsPrincipal principal) =>
         principal.FindFirstValue(ClaimTypes.GivenName);
     public static string GetFamilyName(this ClaimsPrincipal principal) =>
         principal.FindFirstValue(System.Security.Claims.ClaimTypes.Surname);
     public static string GetCompanyName(this ClaimsPrincipal principal) => 
-        principal.FindFirstValue("custom:company");
+        principal.FindFirstValue(ClaimTypes.CompanyClaim);
     /// <summary>
     /// Falls back to the company name when no display name claim exists.
     /// </summary>
     public static string GetCompanyDisplayName(this ClaimsPrincipal principal) =>
-        principal.FindFirstValue("company_display_name") ?? principal.FindFirstValue("custom:company");
+        principal.FindFirstValue(ClaimTypes.CompanyDisplayName) ?? principal.FindFirstValue(ClaimTypes.CompanyClaim);
     public static string GetTitle(this ClaimsPrincipal principal) => 
         principal.FindFirstValue("custom:title");
     public static string GetGitlabGroup(this ClaimsPrincipal principal) =>
-        principal.FindFirstValue("com.q2.claims.environment.gitlab_group");
+        principal.FindFirstValue(ClaimTypes.GitlabGroupClaim);
     public static string GetSandboxCustomLogin(this ClaimsPrincipal principal) =>
-        principal.FindFirstValue("sandbox.custom_login");
+        principal.FindFirstValue(ClaimTypes.SandboxCustomLogin);
 
     /// <summary>
     /// Uses the company type claim first; when it is absent, does not parse, or is NotSet, falls
@@ -43,7 +43,7 @@ public static class ClaimsPrincipalExtensions
     public static TermsType GetCompanyTermsType(this ClaimsPrincipal principal)
     {
         TermsType termsType;
-        var parsed = Enum.TryParse(principal.FindFirstValue("com.q2.claims.company.type"), out termsType);
+        var parsed = Enum.TryParse(principal.FindFirstValue(ClaimTypes.CompanyTermsTypeClaim), out termsType);
         if (!parsed || termsType == TermsType.NotSet)
         {
             // If the fallback also fails, TryParse leaves termsType at its default enum value.
@@ -93,7 +93,7 @@ public static class ClaimsPrincipalExtensions
     public static List<CompanyProgramType> GetCompanyProgramTypes(this ClaimsPrincipal principal)
     {
         var companyProgramTypes = new List<CompanyProgramType>();
-        var claims = principal.FindAll("com.q2.claims.company.program");
+        var claims = principal.FindAll(ClaimTypes.ProgramTypeClaim);
         if (claims != null)
         {
             foreach (var claim in claims)
@@ -111,58 +111,56 @@ public static class ClaimsPrincipalExtensions
     /// </summary>
     public static bool HasProgram(this ClaimsPrincipal principal, CompanyProgramType program)
     {
-        var temp = principal.HasClaim("com.q2.claims.company.program", Enum.GetName(program));
-        return temp;
+        return principal.HasClaim(ClaimTypes.ProgramTypeClaim, Enum.GetName(program));
     }
 
     public static List<string> GetProdNomadServices(this ClaimsPrincipal principal) =>
-        principal.FindAll("com.q2.claims.company.nomad_service_prd_name")
+        principal.FindAll(ClaimTypes.NomadProdServicesClaim)
             ?.Select(c => c.Value)
             .ToList() ?? [];
 
     public static List<string> GetStagingNomadServices(this ClaimsPrincipal principal) =>
-        principal.FindAll("com.q2.claims.company.nomad_service_stg_name")
+        principal.FindAll(ClaimTypes.NomadStagingServicesClaim)
             ?.Select(c => c.Value)
             .ToList() ?? [];
     
     public static List<string> GetRoles(this ClaimsPrincipal principal) =>
-        principal.FindAll("role")
+        principal.FindAll(ClaimTypes.Role)
         ?.Select(c => c.Value)
         .ToList() ?? [];
 
     public static ColorScheme GetColorScheme(this ClaimsPrincipal principal)
     {
         // Parsed ignoring case; a missing or unknown value falls back to the system scheme.
-        var colorScheme = Enum.TryParse(principal.FindFirstValue("com.q2.claims.user.color_scheme"), true,
+        return Enum.TryParse(principal.FindFirstValue(ClaimTypes.ColorScheme), true,
             out ColorScheme result)
             ? result
             : ColorScheme.System;
-        return colorScheme;
     }
 
     public static string GetSandboxJiraTicket(this ClaimsPrincipal principal) =>
-        principal.FindFirstValue("com.q2.claims.user.sandbox_ticket");
+        principal.FindFirstValue(ClaimTypes.SandboxJiraTicket);
 
     public static bool IsSandboxEnabled(this ClaimsPrincipal principal) =>
-        principal.HasClaim("role", "sandbox");
+        principal.HasClaim(ClaimTypes.Role, Roles.Sandbox);
 
     public static bool IsCompanyAdmin(this ClaimsPrincipal principal) =>
-        principal.HasClaim("role", "company_admin");
+        principal.HasClaim(ClaimTypes.Role, Roles.CompanyAdmin);
 
     /// <summary>
     /// An empty impersonation claim counts as not impersonated.
     /// </summary>
     public static bool IsImpersonated(this ClaimsPrincipal principal) =>
-        !String.IsNullOrEmpty(principal.FindFirstValue("com.q2.claims.impersonation"));
+        !String.IsNullOrEmpty(principal.FindFirstValue(ClaimTypes.Impersonation));
 
     public static string ImpersonatedBy(this ClaimsPrincipal principal) =>
-        principal.FindFirstValue("com.q2.claims.impersonation");
+        principal.FindFirstValue(ClaimTypes.Impersonation);
 
     public static bool SignedInWithMultiFactorAuthentication(this ClaimsPrincipal principal) =>
-        principal.HasClaim("amr", "mfa");
+        principal.HasClaim(ClaimTypes.AuthenticationMethodReference, "mfa");
 
     public static bool SignedInWithPasswordAuthentication(this ClaimsPrincipal principal) =>
-        principal.HasClaim("amr", "pwd");
+        principal.HasClaim(ClaimTypes.AuthenticationMethodReference, "pwd");
 
     public static bool SignedInWithSalesforce(this ClaimsPrincipal principal) =>
         principal.HasClaim(System.Security.Claims.ClaimTypes.AuthenticationMethod, "Salesforce");
@@ -172,13 +170,13 @@ public static class ClaimsPrincipalExtensions
     /// malformed claim surfaces as an exception rather than false.
     /// </summary>
     public static bool IsCompanyMfaRequired(this ClaimsPrincipal principal) =>
-        principal.HasClaim(c => c.Type == "com.q2.claims.company.mfarequired" && Boolean.Parse(c.Value));
+        principal.HasClaim(c => c.Type == ClaimTypes.CompanyMfaRequiredClaim && Boolean.Parse(c.Value));
 
     public static List<string> GetSharedDevServerUrls(this ClaimsPrincipal principal) =>
-        principal.FindAll("com.q2.claims.shared_dev_url")
+        principal.FindAll(ClaimTypes.SharedDevUrlClaim)
             ?.Select(c => c.Value)
             .ToList() ?? [];
 
     public static bool HasCaliperApi(this ClaimsPrincipal principal) =>
-        principal.HasClaim("role", "caliper_api");
+        principal.HasClaim(ClaimTypes.Role, Roles.CaliperAPI);
 }

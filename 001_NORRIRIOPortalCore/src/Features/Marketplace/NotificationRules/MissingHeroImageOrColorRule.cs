@@ -8,9 +8,9 @@ public class MissingHeroImageOrColorRule : IAppNotificationRule
 
     public bool Validate(App app)
     {
-        // Passes if either a background color or image is set. The specific color and data URI
-        // compared here are treated as unset, so matching them counts as missing.
-        return (!string.IsNullOrEmpty(app.AppHeroBackgroundColor) && app.AppHeroBackgroundColor != "#c1c2c1") ||
-               (!string.IsNullOrEmpty(app.AppHeroBackgroundUrl) && app.AppHeroBackgroundUrl != "data:image/gif;base64,R0lGODlhAQABAIAAAMLCwgAAACH5BAAAAAAALAAAAAABAAEAAAICRAEAOw==");
+        // Passes if either a background color or image is set. The default color and image
+        // count as unset, so matching them counts as missing.
+        return (!string.IsNullOrEmpty(app.AppHeroBackgroundColor) && app.AppHeroBackgroundColor != App.DEFAULT_HERO_BACKGROUND_COLOR) ||
+               (!string.IsNullOrEmpty(app.AppHeroBackgroundUrl) && app.AppHeroBackgroundUrl != App.DEFAULT_HERO_IMAGE);
     }
 }

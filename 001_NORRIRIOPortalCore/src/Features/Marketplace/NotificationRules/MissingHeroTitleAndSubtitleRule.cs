@@ -9,7 +9,7 @@ public class MissingHeroTitleAndSubtitleRule : IAppNotificationRule
     public bool Validate(App app)
     {
         // Passes when both title and subtitle are set, or when a background image other than the
-        // listed data URI is present. A real image alone satisfies the rule, with no titles
+        // default image is present. A real image alone satisfies the rule, with no titles
         // needed.
         var isValidApp = false;
         
@@ -19,7 +19,7 @@ public class MissingHeroTitleAndSubtitleRule : IAppNotificationRule
         }
 
         if (!string.IsNullOrEmpty(app.AppHeroBackgroundUrl) &&
-            app.AppHeroBackgroundUrl != "data:image/gif;base64,R0lGODlhAQABAIAAAMLCwgAAACH5BAAAAAAALAAAAAABAAEAAAICRAEAOw==")
+            app.AppHeroBackgroundUrl != App.DEFAULT_HERO_IMAGE)
         {
             isValidApp = true;
         }
