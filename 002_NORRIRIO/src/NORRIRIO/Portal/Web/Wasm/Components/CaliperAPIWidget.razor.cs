@@ -48,7 +48,7 @@ __builder.OpenElement(14, "tr");
 __builder.AddAttribute(15, "b-kmwhq9jwds");
 __builder.OpenElement(16, "td");
 __builder.AddAttribute(17, "class", "caliper-api-usage-name");
-__builder.AddAttribute(18, "title", (string)(usage.Name));
+__builder.AddAttribute(18, "title", usage.Name);
 __builder.AddAttribute(19, "b-kmwhq9jwds");
 
 __builder.AddContent(20, usage.Name);

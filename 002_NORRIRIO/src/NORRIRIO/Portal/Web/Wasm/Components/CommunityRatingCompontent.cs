@@ -79,7 +79,7 @@ namespace NORRIRIO.Portal.Web.Wasm.Components
 
             // The local average is updated before the call, and it is not rolled back if the
             // request fails.
-            await CommunityService.RateCommunityApp((int)AppId, rating, "", "");
+            await CommunityService.RateCommunityApp(AppId, rating, "", "");
         }
     }
 }

@@ -97,21 +97,21 @@ namespace NORRIRIO.Portal.Web.Wasm.Components
                 {
                     // The list for a service is created on the first check; checking the same
                     // extension twice adds it twice.
-                    if (!ExtensionAssociations.TryGetValue(serviceId, out var y))
+                    if (!ExtensionAssociations.TryGetValue(serviceId, out var serviceExtensions))
                     {
-                        y = [];
-                        ExtensionAssociations[serviceId] = y;
+                        serviceExtensions = [];
+                        ExtensionAssociations[serviceId] = serviceExtensions;
                     }
                     
-                    y.Add(extension);
+                    serviceExtensions.Add(extension);
                 }
                 else
                 {
-                    if (ExtensionAssociations.TryGetValue(serviceId, out var y))
+                    if (ExtensionAssociations.TryGetValue(serviceId, out var serviceExtensions))
                     {
                         // Unchecking leaves an empty list in place rather than removing the
                         // service key.
-                        y.Remove(extension);
+                        serviceExtensions.Remove(extension);
                     }        
                 }
 

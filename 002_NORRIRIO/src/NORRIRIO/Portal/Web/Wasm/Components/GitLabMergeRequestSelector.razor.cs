@@ -38,7 +38,7 @@ public class GitLabMergeRequestSelector : GitLabMergeRequestSelectorCompontent
                 builder.OpenElement(8, "option");
                 // The option value is the request's Iid, which is what gets posted as
                 // Input.GitLabMergeRequestIid.
-                builder.AddAttribute(9, "value", (object)mergeRequest.Iid);
+                builder.AddAttribute(9, "value", mergeRequest.Iid);
                 builder.AddContent(10, mergeRequest.Title);
                 builder.AddContent(11, " (");
                 builder.AddContent(12, mergeRequest.SourceBranch);

@@ -42,7 +42,7 @@ if (Environments.Count > 1)
 __builder.OpenElement(9, "select");
 // Binding the value to the current PlatformEnvironmentId keeps the picker on the active
 // environment after a re-render.
-__builder.AddAttribute(10, "value", ((string)(Environment.PlatformEnvironmentId)));
+__builder.AddAttribute(10, "value", Environment.PlatformEnvironmentId);
 // Changing the picker goes through OnEnvironmentChange, so every row after this re-renders against
 // the newly selected environment.
 __builder.AddAttribute(11, "onchange", Microsoft.AspNetCore.Components.EventCallback.Factory.Create<global::Microsoft.AspNetCore.Components.ChangeEventArgs>(this, OnEnvironmentChange));
@@ -52,7 +52,7 @@ foreach(var environment in Environments)
             {
 
 __builder.OpenElement(13, "option");
-__builder.AddAttribute(14, "value", ((string)(environment.PlatformEnvironmentId)));
+__builder.AddAttribute(14, "value", environment.PlatformEnvironmentId);
 
 __builder.AddContent(15, environment.StackName);
 
@@ -172,7 +172,7 @@ __builder.AddContent(58, SshCommand);
 
 __builder.AddContent(59, " ");
 __builder.OpenComponent<Copy>(60);
-__builder.AddComponentParameter(61, "Text", (object)SshCommand);
+__builder.AddComponentParameter(61, "Text", SshCommand);
 __builder.CloseComponent();
 __builder.CloseElement();
 __builder.CloseElement();
@@ -261,7 +261,7 @@ __builder.AddAttribute(105, "class", "col-auto");
                         {
 
 __builder.OpenElement(106, "select");
-__builder.AddAttribute(107, "value", ((string)(Environment.PlatformEnvironmentId)));
+__builder.AddAttribute(107, "value", Environment.PlatformEnvironmentId);
 __builder.AddAttribute(108, "onchange", Microsoft.AspNetCore.Components.EventCallback.Factory.Create<global::Microsoft.AspNetCore.Components.ChangeEventArgs>(this, OnEnvironmentChange));
 __builder.AddAttribute(109, "class", "form-control form-select mb-3");
 
@@ -269,7 +269,7 @@ foreach(var environment in Environments)
                                 {
 
 __builder.OpenElement(110, "option");
-__builder.AddAttribute(111, "value", ((string)(environment.PlatformEnvironmentId)));
+__builder.AddAttribute(111, "value", environment.PlatformEnvironmentId);
 
 __builder.AddContent(112, environment.StackName);
 
@@ -303,7 +303,7 @@ __builder.AddContent(122, Environment.ServerName);
 
 __builder.AddMarkupContent(123, "\r\n\r\n                            ");
 __builder.OpenComponent<Copy>(124);
-__builder.AddComponentParameter(125, "Text", (object)Environment.ServerName);
+__builder.AddComponentParameter(125, "Text", Environment.ServerName);
 __builder.CloseComponent();
 __builder.CloseElement();
 __builder.CloseElement();
@@ -322,7 +322,7 @@ __builder.AddContent(134, Environment.DatabaseName);
 
 __builder.AddMarkupContent(135, "\r\n\r\n                            ");
 __builder.OpenComponent<Copy>(136);
-__builder.AddComponentParameter(137, "Text", (object)Environment.DatabaseName);
+__builder.AddComponentParameter(137, "Text", Environment.DatabaseName);
 __builder.CloseComponent();
 __builder.CloseElement();
 __builder.CloseElement();
@@ -344,7 +344,7 @@ __builder.AddContent(146, DbUsername);
 if (DbPassword != null)
                             {
 __builder.OpenComponent<Copy>(147);
-__builder.AddComponentParameter(148, "Text", (object)DbUsername);
+__builder.AddComponentParameter(148, "Text", DbUsername);
 __builder.CloseComponent();
 }
 __builder.CloseElement();
@@ -376,7 +376,7 @@ __builder.AddAttribute(164, "readonly");
 __builder.CloseElement();
 __builder.AddMarkupContent(165, "\r\n                                    ");
 __builder.OpenComponent<Copy>(166);
-__builder.AddComponentParameter(167, "Text", (object)DbPassword);
+__builder.AddComponentParameter(167, "Text", DbPassword);
 __builder.CloseComponent();
 
 }
